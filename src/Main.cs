@@ -20,7 +20,7 @@ namespace Hitmarker
         {
             if (Game.Player.Character.IsShooting)
             {
-                if (World.Raycast(GameplayCamera.Position, GameplayCamera.Direction, 1000, IntersectOptions.Peds1).DitHitAnything)
+                if (World.Raycast(GameplayCamera.Position, GameplayCamera.Direction, 1000, IntersectOptions.Peds1, Game.Player.Character).DitHitAnything)
                 {
                     mp3Reader = new Mp3FileReader("scripts/hitmarker.mp3");
                     waveChannel = new WaveChannel32(mp3Reader);

@@ -53,7 +53,7 @@ namespace GTA
     {
         public static bool PedInLine;
 
-        public static RaycastResult Raycast(Vector3 source, Vector3 direction, float maxDistance, IntersectOptions options) => new RaycastResult { DitHitAnything = PedInLine };
+        public static RaycastResult Raycast(Vector3 source, Vector3 direction, float maxDistance, IntersectOptions options, Ped ignoreEntity) => new RaycastResult { DitHitAnything = PedInLine || ignoreEntity != Game.Player.Character };
     }
 
     public enum HudComponent { Reticle }
