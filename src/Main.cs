@@ -1,6 +1,5 @@
 using System;
 using GTA;
-using GTA.Native;
 using NAudio.Wave;
 
 namespace Hitmarker

@@ -66,10 +66,6 @@ namespace GTA
     }
 }
 
-namespace GTA.Native
-{
-}
-
 namespace NAudio.Wave
 {
     public class Mp3FileReader
